@@ -1,0 +1,39 @@
+using System;
+
+namespace Alrinor.Spider.Commons.Gnss;
+
+public static class GpsTimeHelper
+{
+    public static readonly DateTimeOffset MjdZero = new DateTimeOffset(1858, 11, 17, 0, 0, 0, 0, TimeSpan.Zero);
+
+    /// <summary>
+    /// The start day and millisecond fraction give the block start. Each tick past tickCountStart
+    /// then counts as one millisecond.
+    /// </summary>
+    public static DateTimeOffset AddRelativeTickCount(int satTimeDayStart, double mjdFractMilliSecsStart, ulong tickCountStart, ulong tickCountRelative)
+    {
+        var offset = MjdZero;
+        offset = offset.AddDays(satTimeDayStart);
+        var millisecOffset = offset.AddMilliseconds(mjdFractMilliSecsStart);
+
+        // Unsigned subtraction wraps when tickCountRelative is less than tickCountStart, which
+        // yields a huge positive offset instead of a negative one.
+        var blockOffset = (double)(tickCountRelative - tickCountStart);
+        return millisecOffset.AddMilliseconds(blockOffset);
+    }
+
+    public static DateTimeOffset ConvertToDatetimeOffset(int satTimeDay, double mjdFractMilliSecs)
+    {
+        var offset = MjdZero;
+        offset = offset.AddDays(satTimeDay);
+        return offset.AddMilliseconds(mjdFractMilliSecs);
+    }
+
+    public static bool IsRelativeTimeSet(ulong relativeMjdTickCount)
+    {
+        long tickCount = (long)relativeMjdTickCount;
+        // Both 0 and all bits set (ulong.MaxValue, which reads as -1 when cast to long) mean the
+        // tick count is unset.
+        return tickCount != -1 && relativeMjdTickCount != 0;
+    }
+}
