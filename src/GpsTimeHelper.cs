@@ -16,9 +16,8 @@ public static class GpsTimeHelper
         offset = offset.AddDays(satTimeDayStart);
         var millisecOffset = offset.AddMilliseconds(mjdFractMilliSecsStart);
 
-        // Unsigned subtraction wraps when tickCountRelative is less than tickCountStart, which
-        // yields a huge positive offset instead of a negative one.
-        var blockOffset = (double)(tickCountRelative - tickCountStart);
+        // Taken as a signed count, so a tick before tickCountStart gives a negative offset.
+        var blockOffset = (double)(long)(tickCountRelative - tickCountStart);
         return millisecOffset.AddMilliseconds(blockOffset);
     }
 

@@ -15,6 +15,7 @@ public class GpsTimeHelperTests
     public void AddRelativeTickCount_CountsOneMillisecondPerTick()
     {
         Assert.Equal(new DateTimeOffset(2023, 2, 25, 0, 0, 0, 750, TimeSpan.Zero), GpsTimeHelper.AddRelativeTickCount(60000, 500, 1000, 1250));
+        Assert.Equal(new DateTimeOffset(2023, 2, 24, 23, 59, 59, 999, TimeSpan.Zero), GpsTimeHelper.AddRelativeTickCount(60000, 0, 1000, 999));
     }
 
     [Theory]
