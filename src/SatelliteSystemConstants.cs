@@ -91,5 +91,5 @@ public enum SatelliteSystemCombination
     /// <summary>Locata (pseudolites only)</summary>
     Locata = 128,
     /// <summary>All constellations</summary>
-    All = 247,
+    All = 255,
 }

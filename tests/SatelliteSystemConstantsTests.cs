@@ -23,4 +23,13 @@ public class SatelliteSystemConstantsTests
         Assert.Equal(SatelliteSystem.None, SatelliteSystemConstants.GetSatelliteSystemFromCharacter('X'));
         Assert.Equal('?', SatelliteSystemConstants.GetSatelliteSystemCharacter((SatelliteSystem)99));
     }
+
+    [Fact]
+    public void CombinationAll_HoldsEveryConstellation()
+    {
+        SatelliteSystemCombination every = SatelliteSystemCombination.Unknown;
+        foreach (SatelliteSystemCombination system in Enum.GetValues<SatelliteSystemCombination>())
+            every |= system == SatelliteSystemCombination.All ? 0 : system;
+        Assert.Equal(SatelliteSystemCombination.All, every);
+    }
 }
