@@ -12,27 +12,21 @@ public static class GpsTimeHelper
     /// </summary>
     public static DateTimeOffset AddRelativeTickCount(int satTimeDayStart, double mjdFractMilliSecsStart, ulong tickCountStart, ulong tickCountRelative)
     {
-        var offset = MjdZero;
-        offset = offset.AddDays(satTimeDayStart);
-        var millisecOffset = offset.AddMilliseconds(mjdFractMilliSecsStart);
+        var millisecOffset = MjdZero.AddDays(satTimeDayStart).AddMilliseconds(mjdFractMilliSecsStart);
 
         // Taken as a signed count, so a tick before tickCountStart gives a negative offset.
-        var blockOffset = (double)(long)(tickCountRelative - tickCountStart);
+        var blockOffset = (long)(tickCountRelative - tickCountStart);
         return millisecOffset.AddMilliseconds(blockOffset);
     }
 
     public static DateTimeOffset ConvertToDatetimeOffset(int satTimeDay, double mjdFractMilliSecs)
     {
-        var offset = MjdZero;
-        offset = offset.AddDays(satTimeDay);
-        return offset.AddMilliseconds(mjdFractMilliSecs);
+        return MjdZero.AddDays(satTimeDay).AddMilliseconds(mjdFractMilliSecs);
     }
 
     public static bool IsRelativeTimeSet(ulong relativeMjdTickCount)
     {
-        long tickCount = (long)relativeMjdTickCount;
-        // Both 0 and all bits set (ulong.MaxValue, which reads as -1 when cast to long) mean the
-        // tick count is unset.
-        return tickCount != -1 && relativeMjdTickCount != 0;
+        // Both 0 and all bits set (ulong.MaxValue) mean the tick count is unset.
+        return relativeMjdTickCount != ulong.MaxValue && relativeMjdTickCount != 0;
     }
 }
