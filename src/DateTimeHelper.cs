@@ -43,15 +43,14 @@ public static class DateTimeHelper
     /// <exception cref="ArgumentOutOfRangeException"></exception>
     public static DateTime ToDateTime(this double modifiedJulianDate)
     {
-        // Split MJD into the side after the comma (which considered as an ticks offet) and
+        // Split MJD into the side after the comma (which is taken as a ticks offset) and
         // that before (as the days since the Epoch 1858-11-17)
         double fractionDays = Modf(modifiedJulianDate, out int integerDays);
         // Floor rather than truncation keeps the fraction in [0, 1) for negative inputs, so -0.25
         // becomes day -1 plus 0.75 days. The fraction is rounded to whole ticks, where 86400 s
         // times 10^7 ticks per second is one day.
-        DateTime result = MjdStart + TimeSpan.FromDays(integerDays) + TimeSpan.FromTicks((long)Math.Round(fractionDays * 86400.0 * 10000000.0));
-        DateTime dateTime = DateTime.SpecifyKind(result, DateTimeKind.Utc);
-        return dateTime;
+        DateTime result = MjdStart + TimeSpan.FromDays(integerDays) + TimeSpan.FromTicks((long)Math.Round(fractionDays * 86400.0 * TimeSpan.TicksPerSecond));
+        return DateTime.SpecifyKind(result, DateTimeKind.Utc);
     }
     
     public static DateTimeOffset JulianDateToDateTimeOffset(this double julianDate)
@@ -74,10 +73,10 @@ public static class DateTimeHelper
 
     private static double Modf(double value, out int intpart)
     {
-        var trunc = Math.Floor(value);
+        var floor = Math.Floor(value);
         // Days beyond the int range overflow in this cast, and values outside the DateTime range
         // throw when added.
-        intpart = (int)trunc;
-        return value - trunc;
+        intpart = (int)floor;
+        return value - floor;
     } 
 }
