@@ -12,7 +12,7 @@ public static class GpsTimeHelper
     /// </summary>
     public static DateTimeOffset AddRelativeTickCount(int satTimeDayStart, double mjdFractMilliSecsStart, ulong tickCountStart, ulong tickCountRelative)
     {
-        var millisecOffset = MjdZero.AddDays(satTimeDayStart).AddMilliseconds(mjdFractMilliSecsStart);
+        var millisecOffset = ConvertToDatetimeOffset(satTimeDayStart, mjdFractMilliSecsStart);
 
         // Taken as a signed count, so a tick before tickCountStart gives a negative offset.
         var blockOffset = (long)(tickCountRelative - tickCountStart);
